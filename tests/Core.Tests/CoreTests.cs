@@ -5,7 +5,7 @@ namespace Fenvirix.Motor.Client.Core.Tests
 {
     public class Proxy : BusinessProxyBase<object>
     {
-        public Proxy(object bm) : base(bm)
+        public Proxy(object businessModel) : base(businessModel)
         {
         }
 

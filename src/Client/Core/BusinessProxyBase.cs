@@ -15,9 +15,9 @@ namespace Fenvirix.Motor.Client.Core
             }
         }
         protected T businessModel = default(T);
-        public BusinessProxyBase(T bm)
+        public BusinessProxyBase(T businessModel)
         {
-            businessModel = bm;
+            this.businessModel = businessModel;
         }
         private bool _isDirty;
         public virtual bool IsDirty
